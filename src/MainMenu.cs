@@ -18,10 +18,10 @@ public class MainMenu : MonoBehaviour {
 
 		yield return new WaitForSeconds(1.5f);
 		iTween.MoveTo(GameObject.Find("Cheff"), iTween.Hash("x",2.52f,"time",2f,"islocal",true,"easeType", iTween.EaseType.easeOutElastic));
-		GameObject.Find ("Cheff").AddComponent<ArrowEffect>();
+		GameObject.Find ("Cheff").AddComponent<LeftArrowEffect>();
 		yield return new WaitForSeconds(1.5f);
 		iTween.ScaleTo(GameObject.Find("playBtn"), iTween.Hash("x",1f,"y",1f,"time",0.5f,"easeType", iTween.EaseType.easeOutBounce));
-		GameObject.Find ("playBtn").AddComponent<ButtonEffect>();
+		GameObject.Find ("playBtn").AddComponent<PlayButtonTween>();
 		yield return new WaitForSeconds(1.2f);
 		GameObject.Find("playBtn").GetComponent<tk2dButton>().enabled=true;
 		yield return new WaitForSeconds(0.2f);

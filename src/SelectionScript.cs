@@ -32,8 +32,8 @@ public class SelectionScript : MonoBehaviour {
 		// Alpha 1 shows the truck icons, which are expected to start hidden.
 		GameObject.Find("i1").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
 		GameObject.Find("i2").GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
-		GameObject.Find ("i1").AddComponent<ArrowEffect>();
-		GameObject.Find ("i2").AddComponent<ArrowEffect>();
+		GameObject.Find ("i1").AddComponent<LeftArrowEffect>();
+		GameObject.Find ("i2").AddComponent<LeftArrowEffect>();
 		GameObject.Find("rect1").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("rect2").GetComponent<tk2dButton>().enabled=true;
 		
