@@ -27,6 +27,9 @@ namespace UnityEngine
         static bool pressPending;
         static bool releasePending;
 
+        /// <summary>Every object of the loaded scene, active or not, for the host.</summary>
+        public static IReadOnlyList<GameObject> scene => objects;
+
         /// <summary>Seconds since Begin.</summary>
         public static double now => frame * (double)FrameTime;
 
