@@ -1,0 +1,126 @@
+using UnityEngine;
+using Xunit;
+using static Play;
+
+/// <summary>The rules, branches and guards that the jobs rest on.</summary>
+public class RuleTests
+{
+    [Fact]
+    public void TruckChoiceLocksTheOtherTruck()
+    {
+        Begin(1);
+        Do("wait 9", "tap rect1", "tap rect2");
+        Assert.False(Enabled("rect2"));
+        Assert.Equal(0f, Alpha("i1"));
+        Assert.Equal(1f, Alpha("i2"));
+        Do("wait 3");
+        Assert.Equal(2, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void DrinkLidIgnoresASecondTapWhileItTurns()
+    {
+        Begin(2);
+        Do($"wait {DrinkIntro}", "tap juggCap", "tap juggCap", "wait 2");
+        Assert.Equal(-105.75f, Obj("juggCap").transform.eulerAngles.z);
+        Assert.True(Draggable("m1"));
+        Assert.False(Enabled("button"));
+    }
+
+    [Fact]
+    public void DrinkPieceDroppedOutsideTheJugGoesBackAndOneInTheJugStays()
+    {
+        Begin(2);
+        Do($"wait {DrinkIntro}", "tap juggCap", "wait 2");
+        var start = Obj("m1").transform.position;
+        Do("drag m1 cloud");
+        Assert.Equal(start.x, Obj("m1").transform.position.x);
+        Assert.Equal(start.y, Obj("m1").transform.position.y);
+        Assert.Equal(1f, Alpha("i1"));
+        Assert.Equal(0f, Alpha("i2"));
+        Assert.Equal(7, Get<Renderer>("m1").sortingOrder);
+
+        Do("drag m1 rect1", "wait 1.5");
+        Assert.False(Draggable("m1"));
+        Assert.True(Draggable("m2"));
+        var inJug = Obj("m1").transform.position;
+        Do("drag m1 cloud");
+        Assert.Equal(inJug.x, Obj("m1").transform.position.x);
+        Assert.Equal(3, Get<Renderer>("m1").sortingOrder);
+    }
+
+    [Fact]
+    public void BlenderStartsThenStaysLockedUntilTheFadeEndsThenStops()
+    {
+        Begin(2);
+        Do($"wait {DrinkIntro}", "tap juggCap", "wait 2");
+        Ingredients("m1 m2 m3", false, false);
+        Do("tap juggCap", "wait 2", "tap button");
+        Assert.True(Get<AudioSource>("JucierSound").isPlaying);
+        Do("wait 2", "tap button", "wait 3.5");
+        Assert.True(Get<AudioSource>("JucierSound").isPlaying);
+        // The fade snaps to exact end values rather than stopping near them.
+        Assert.Equal(0f, Alpha("appleshake"));
+        Assert.Equal(1f, Alpha("mangoShake"));
+        Assert.False(Draggable("jugg"));
+
+        Do("tap button", "wait 2");
+        Assert.False(Get<AudioSource>("JucierSound").isPlaying);
+        Assert.False(Enabled("button"));
+        Assert.True(Draggable("jugg"));
+        Assert.Equal(-2.33f, Obj("glass").transform.localPosition.x);
+    }
+
+    [Fact]
+    public void DrinkRecipesTakeSugarCreamAndMilkInTheirOwnOrder()
+    {
+        Begin(2);
+        Do($"wait {DrinkIntro}");
+        Order("m1 m2 m3", false, false);
+        var next = new[] { "tap nextBtn", "wait 17", "tap juggCap", "wait 2" };
+        Do(next);
+        // Chocolate: the cream comes straight after the pieces, the sugar never.
+        Do("drag c1 rect1", "wait 3.5", "drag c2 rect1", "wait 3.5");
+        Assert.True(Draggable("creamPot"));
+        Assert.False(Draggable("sugar"));
+        Do("drag creamPot rect1", "wait 5.5", "drag milkBtl rect1", "wait 12");
+        Do(Serve);
+        Do(next);
+        // Vanilla: sugar, then cream, before the milk.
+        Do("drag v1 rect1", "wait 3.5", "drag v2 rect1", "wait 3.5", "drag sugar rect1", "wait 9");
+        Assert.True(Draggable("creamPot"));
+        Assert.False(Draggable("milkBtl"));
+        Do("drag creamPot rect1", "wait 5.5", "drag milkBtl rect1", "wait 12");
+        Do(Serve);
+        Do(next);
+        // Apple: sugar, then straight to the milk, and the blender fades nothing.
+        Do("drag a1 rect1", "wait 3.5", "drag a2 rect1", "wait 3.5", "drag sugar rect1", "wait 9");
+        Assert.True(Draggable("milkBtl"));
+        Assert.False(Draggable("creamPot"));
+        Do("drag milkBtl rect1", "wait 12", "tap juggCap", "wait 2", "tap button", "wait 5.5");
+        Assert.Equal(1f, Alpha("appleshake"));
+    }
+
+    [Fact]
+    public void CupcakeStepsAreLockedUntilAChoiceAndAChoiceHidesTheRestOfItsSet()
+    {
+        Begin(3);
+        Do("tap creamButton", "wait 19", "tap nextBtn");
+        Assert.False(Obj("creamGrid").activeSelf);
+        Do("tap cupcakeButton");
+        Assert.True(Obj("wrapperGrid").activeSelf);
+        Assert.False(Enabled("nextBtn"));
+
+        Do("send cupcake WrapperButton w3", "send cupcake WrapperButton w5");
+        Assert.Equal(0f, Alpha("w3"));
+        Assert.Equal(1f, Alpha("w5"));
+        Assert.Equal(1f, Alpha("nextBtn"));
+        Assert.True(Get<ParticleSystem>("SparkleEffect").isPlaying);
+
+        Do("tap nextBtn");
+        Assert.False(Obj("wrapperGrid").activeSelf);
+        Assert.False(Enabled("nextBtn"));
+        Assert.True(Enabled("creamButton"));
+        Assert.False(Enabled("sprinkleButton"));
+    }
+}
