@@ -106,9 +106,9 @@ public class RuleTests
     {
         Begin(3);
         Do("tap creamButton", "wait 19", "tap nextBtn");
-        Assert.False(Obj("creamGrid").activeSelf);
+        Assert.False(Obj("creamGrid").activeInHierarchy);
         Do("tap cupcakeButton");
-        Assert.True(Obj("wrapperGrid").activeSelf);
+        Assert.True(Obj("wrapperGrid").activeInHierarchy);
         Assert.False(Enabled("nextBtn"));
 
         Do("send cupcake WrapperButton w3", "send cupcake WrapperButton w5");
@@ -118,7 +118,7 @@ public class RuleTests
         Assert.True(Get<ParticleSystem>("SparkleEffect").isPlaying);
 
         Do("tap nextBtn");
-        Assert.False(Obj("wrapperGrid").activeSelf);
+        Assert.False(Obj("wrapperGrid").activeInHierarchy);
         Assert.False(Enabled("nextBtn"));
         Assert.True(Enabled("creamButton"));
         Assert.False(Enabled("sprinkleButton"));

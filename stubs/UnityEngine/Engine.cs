@@ -31,7 +31,7 @@ namespace UnityEngine
         public static IReadOnlyList<GameObject> scene => objects;
 
         /// <summary>Seconds since Begin.</summary>
-        public static double now => frame * (double)FrameTime;
+        internal static double now => frame * (double)FrameTime;
 
         internal class Routine
         {

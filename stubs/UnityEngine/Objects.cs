@@ -35,8 +35,6 @@ namespace UnityEngine
 
         public Transform transform { get; }
 
-        public bool activeSelf => active;
-
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         /// <summary>The first active object of that name in the scene, or null.</summary>
