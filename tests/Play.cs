@@ -36,22 +36,29 @@ static class Play
 
     public static bool Enabled(string button) => Get<tk2dButton>(button).enabled;
 
+    /// <summary>Drags each item into the jug, then waits as long as what its drop starts.</summary>
+    public static void Put(params string[] items)
+    {
+        foreach (var item in items)
+        {
+            var wait = item == "sugar" ? 9 : item == "creamPot" ? 5.5 : item == "milkBtl" ? 12 : 3.5;
+            Do($"drag {item} rect1", $"wait {wait.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
+        }
+    }
+
     /// <summary>One drink order with the lid open: its pieces, sugar and cream as given, then milk.</summary>
     public static void Ingredients(string pieces, bool sugar, bool cream)
     {
-        foreach (var piece in pieces.Split(' '))
-        {
-            Do($"drag {piece} rect1", "wait 3.5");
-        }
+        Put(pieces.Split(' '));
         if (sugar)
         {
-            Do("drag sugar rect1", "wait 9");
+            Put("sugar");
         }
         if (cream)
         {
-            Do("drag creamPot rect1", "wait 5.5");
+            Put("creamPot");
         }
-        Do("drag milkBtl rect1", "wait 12");
+        Put("milkBtl");
     }
 
     /// <summary>The end of a drink order: close the lid, blend, pour, put the straw in.</summary>

@@ -80,24 +80,25 @@ public class RuleTests
         var next = new[] { "tap nextBtn", "wait 17", "tap juggCap", "wait 2" };
         Do(next);
         // Chocolate: the cream comes straight after the pieces, the sugar never.
-        Do("drag c1 rect1", "wait 3.5", "drag c2 rect1", "wait 3.5");
+        Put("c1", "c2");
         Assert.True(Draggable("creamPot"));
         Assert.False(Draggable("sugar"));
-        Do("drag creamPot rect1", "wait 5.5", "drag milkBtl rect1", "wait 12");
+        Put("creamPot", "milkBtl");
         Do(Serve);
         Do(next);
         // Vanilla: sugar, then cream, before the milk.
-        Do("drag v1 rect1", "wait 3.5", "drag v2 rect1", "wait 3.5", "drag sugar rect1", "wait 9");
+        Put("v1", "v2", "sugar");
         Assert.True(Draggable("creamPot"));
         Assert.False(Draggable("milkBtl"));
-        Do("drag creamPot rect1", "wait 5.5", "drag milkBtl rect1", "wait 12");
+        Put("creamPot", "milkBtl");
         Do(Serve);
         Do(next);
         // Apple: sugar, then straight to the milk, and the blender fades nothing.
-        Do("drag a1 rect1", "wait 3.5", "drag a2 rect1", "wait 3.5", "drag sugar rect1", "wait 9");
+        Put("a1", "a2", "sugar");
         Assert.True(Draggable("milkBtl"));
         Assert.False(Draggable("creamPot"));
-        Do("drag milkBtl rect1", "wait 12", "tap juggCap", "wait 2", "tap button", "wait 5.5");
+        Put("milkBtl");
+        Do("tap juggCap", "wait 2", "tap button", "wait 5.5");
         Assert.Equal(1f, Alpha("appleshake"));
     }
 
