@@ -79,7 +79,7 @@ namespace Example
             }
             Button(Sprite("juggCap", jugg, 0, 0.9f), drinks);
             Button(Sprite("button", d, 3.9f, -0.6f), drinks);
-            Button(Sprite("nextBtn", d, 5, -3, 0), drinks);
+            Button(Sprite("nextBtn", d, 5, -3, 0), drinks).GetComponent<tk2dButton>().enabled = false;
             // The mango pieces lie in their crate, which the mango order's jug positions count from.
             var mangoCrate = Sprite("mangoCrate", d, -5.7f, -3).transform;
             Row(mangoCrate, 0.3f, 0.6f, 1, "m1", "m2", "m3");

@@ -1,3 +1,4 @@
+using GoogleMobileAds.Common;
 using UnityEngine;
 using Xunit;
 using static Play;
@@ -18,10 +19,14 @@ public class RuleTests
     }
 
     [Fact]
-    public void DrinkLidIgnoresASecondTapWhileItTurns()
+    public void DrinkNextButtonStartsLockedAndLidIgnoresASecondTapWhileItTurns()
     {
         Begin(2);
-        Do($"wait {DrinkIntro}", "tap juggCap", "tap juggCap", "wait 2");
+        int shows = InterstitialStandIn.Shows;
+        Do("wait 4", "tap nextBtn", "wait 2");
+        Assert.Equal(0, Get<tk2dSprite>("customer1").spriteId);
+        Assert.Equal(shows, InterstitialStandIn.Shows);
+        Do($"wait {DrinkIntro - 6}", "tap juggCap", "tap juggCap", "wait 2");
         Assert.Equal(-105.75f, Obj("juggCap").transform.eulerAngles.z);
         Assert.True(Draggable("m1"));
         Assert.False(Enabled("button"));
