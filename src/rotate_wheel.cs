@@ -7,7 +7,7 @@ public class rotate_wheel : MonoBehaviour {
 
         // Spins continuously on a loop. The Invoke name must match the method below exactly, or
         // the spin never stops.
-        iTween.RotateTo(gameObject, iTween.Hash("z", -1500f, "speed", 150f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
+        iTween.RotateAdd(gameObject, iTween.Hash("z", -1500f, "speed", 150f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
         Invoke("stop", 5f);
 
 	}

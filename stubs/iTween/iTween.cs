@@ -12,7 +12,7 @@ public class iTween : MonoBehaviour
 
     public enum LoopType { none, loop, pingPong }
 
-    enum Kind { Move, Scale, Rotate, Shake }
+    enum Kind { Move, Scale, Rotate, RotateAdd, Shake }
 
     static readonly System.Random shakeRandom = new System.Random(1);
 
@@ -53,7 +53,11 @@ public class iTween : MonoBehaviour
 
     public static void ScaleTo(GameObject target, Hashtable args) => Launch(target, args, Kind.Scale);
 
+    /// <summary>Turns the shortest way to an angle equal to the given one.</summary>
     public static void RotateTo(GameObject target, Hashtable args) => Launch(target, args, Kind.Rotate);
+
+    /// <summary>Turns by the given degrees, however many whole turns they hold.</summary>
+    public static void RotateAdd(GameObject target, Hashtable args) => Launch(target, args, Kind.RotateAdd);
 
     /// <summary>Shakes the rotation by up to the given amounts, ending where it started.</summary>
     public static void ShakeRotation(GameObject target, Hashtable args) => Launch(target, args, Kind.Shake);
@@ -94,7 +98,7 @@ public class iTween : MonoBehaviour
         {
             begun = true;
             from = Current();
-            to = kind == Kind.Shake ? from : Given(from);
+            to = Target();
             duration = Duration();
         }
         elapsed += Time.deltaTime;
@@ -131,6 +135,26 @@ public class iTween : MonoBehaviour
             return new Vector3(from.x + amount.x * left, from.y + amount.y * left, from.z + amount.z * left);
         }
         return new Vector3(from.x + (to.x - from.x) * progress, from.y + (to.y - from.y) * progress, from.z + (to.z - from.z) * progress);
+    }
+
+    Vector3 Target()
+    {
+        switch (kind)
+        {
+            case Kind.Shake: return from;
+            case Kind.RotateAdd: return from + Given(Vector3.zero);
+            case Kind.Rotate:
+                var given = Given(from);
+                return new Vector3(Nearest(from.x, given.x), Nearest(from.y, given.y), Nearest(from.z, given.z));
+            default: return Given(from);
+        }
+    }
+
+    /// <summary>The angle equal to the given one that lies at most half a turn from where it starts.</summary>
+    static float Nearest(float from, float angle)
+    {
+        float turn = (angle - from) % 360f;
+        return from + (turn > 180f ? turn - 360f : turn < -180f ? turn + 360f : turn);
     }
 
     float Duration()
