@@ -55,8 +55,7 @@ namespace Example
                     Engine.Step();
                     for (int i = 1; i <= DragFrames; i++)
                     {
-                        float k = (float)i / DragFrames;
-                        Engine.MovePointer(new Vector3(from.x + (to.x - from.x) * k, from.y + (to.y - from.y) * k, from.z));
+                        Engine.MovePointer(Vector3.Lerp(from, to, (float)i / DragFrames));
                         Engine.Step();
                     }
                     Engine.Release();

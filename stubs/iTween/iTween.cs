@@ -134,7 +134,7 @@ public class iTween : MonoBehaviour
             float left = (1f - progress) * (float)(shakeRandom.NextDouble() * 2 - 1);
             return new Vector3(from.x + amount.x * left, from.y + amount.y * left, from.z + amount.z * left);
         }
-        return new Vector3(from.x + (to.x - from.x) * progress, from.y + (to.y - from.y) * progress, from.z + (to.z - from.z) * progress);
+        return Vector3.Lerp(from, to, progress);
     }
 
     Vector3 Target()
